@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Text;
-using Alririo.Empowering.Framework.Interface;
 using Alririo.Empowering.Windows.Forms;
 
 namespace ePresentation
@@ -682,6 +681,7 @@ namespace ePresentation
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\Restore.exe";
 			p.Start();
+			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
 		private void imbXGA_Click(object sender, System.EventArgs e)
@@ -693,6 +693,7 @@ namespace ePresentation
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\XGA.exe";
 			p.Start();
+			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
 		private void imbNormal_Click(object sender, System.EventArgs e)
@@ -704,6 +705,7 @@ namespace ePresentation
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\SVGA.exe";
 			p.Start();
+			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
 		private string GetBaseFolder()
@@ -732,7 +734,7 @@ namespace ePresentation
 			try
 			{
 				Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(KeyName, false);
-				ItemValue = (string) sk.GetValue(ItemName);
+				ItemValue = (string) sk.GetValue(ItemName, "");
 			}
 			catch
 			{

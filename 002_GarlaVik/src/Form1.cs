@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Timers;
+using VGAClass;
 
 namespace GarlaVik
 {
@@ -130,6 +131,7 @@ namespace GarlaVik
         private void nVidiaCheckTimer_Tick(object sender, EventArgs e)
         {
             nVidiaCheckTimer.Enabled = false;
+            DisplayMode = GetDisplayMode();
         }
 
 	}

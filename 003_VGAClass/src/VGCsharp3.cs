@@ -8,13 +8,67 @@ using System.Windows.Forms;
 namespace VGAClass
 {
     /// <summary>
-    /// Size pins the struct at 400 bytes. The one long field only sets its 8-byte alignment, and
-    /// the other 392 bytes are unnamed padding.
+    /// The raw display modes that the graphics driver reports.
+    /// </summary>
+    public enum ALRIRIO_ASD_DISPLAY
+    {
+        ASD_MODE_FIRST,
+        ASD_PRIMARY_SINGLE,
+        ASD_SECONDARY_SINGLE,
+        ASD_CLONE_INTERNAL,
+        ASD_CLONE_EXTERNAL,
+        ASD_CLONE2_INTERNAL,
+        ASD_CLONE2_EXTERNAL
+    }
+
+    /// <summary>
+    /// The display modes that the raw modes are reduced to.
+    /// </summary>
+    public enum ASD_GFX_MODE
+    {
+        RES_INTERNAL,
+        RES_EXTERNAL,
+        RES2_INTERNAL,
+        RES2_EXTERNAL
+    }
+
+    /// <summary>
+    /// Size pins the struct at 400 bytes. The long field sets its 8-byte alignment, the two vendor
+    /// flags follow it, and the rest is unnamed padding.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size=400)]
-    internal struct VGA
+    public struct VGA
     {
         private long qw;
+        public bool m_bNVIDIA;
+        public bool m_bATiRadeon;
+
+        /// <summary>
+        /// Asks the graphics driver for the adapter's vendor.
+        /// </summary>
+        public VGA()
+        {
+            qw = 0;
+            string vendor = GfxDriver.Adapter.Vendor();
+            m_bNVIDIA = vendor == "NVIDIA";
+            m_bATiRadeon = vendor == "ATI";
+        }
+
+        /// <summary>
+        /// The current raw display mode, an ALRIRIO_ASD_DISPLAY value, from the NVIDIA driver.
+        /// </summary>
+        public int nv_GetMode()
+        {
+            return GfxDriver.Adapter.DisplayMode();
+        }
+
+        /// <summary>
+        /// The current raw display mode, an ALRIRIO_ASD_DISPLAY value, from the ATI driver.
+        /// </summary>
+        public int radeon_GetMode()
+        {
+            return GfxDriver.Adapter.DisplayMode();
+        }
     }
 
     public class Form1 : Form
@@ -56,6 +110,17 @@ namespace VGAClass
         private TextBox txtMaxHeight;
         private Label label13;
         private System.ComponentModel.IContainer components;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new Form1());
+        }
 
         /// <summary>
         /// When called from the finalizer (disposing false), components are left alone, because
