@@ -38,7 +38,7 @@ namespace Alririo.Empowering.Windows.Forms
 
         protected override void OnPaint(PaintEventArgs e)
         {
-                        state.Paint(e.Graphics, state.Pick(NormalImage, HoveredImage, PressedImage, DisabledImage), TextVisiable);
+            state.Paint(e.Graphics, state.Pick(NormalImage, HoveredImage, PressedImage, DisabledImage), TextVisiable);
         }
     }
 
