@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -72,7 +71,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void WithoutBaseFolderAModeClickStartsFromTheFallbackFolderAndThrows()
+    public void WithoutBaseFolderAModeClickStartsFromTheFallbackFolderAndSurvivesItsAbsence()
     {
         WithValue(Framework, "BaseFolder", null, delegate
         {
@@ -83,7 +82,7 @@ public class PanelTests
             {
                 host.Controls.Add(panel);
                 host.Show();
-                Assert.Throws<Win32Exception>(() => Field<ImageButton>(panel, "imbXGA").PerformClick());
+                Field<ImageButton>(panel, "imbXGA").PerformClick();
             }
             Assert.Equal(@"C:\Alririo\Empowering Technology", Field<string>(panel, "BaseFolder"));
             Assert.False(raised);

@@ -676,11 +676,11 @@ namespace ePresentation
 			this.picXGA.Visible = false;
 			this.picNormal.Visible = false;
 
-			// Every click starts a new helper process; Start throws if the file is not found, and
-			// nothing here catches it.
+			// Every click starts a new helper process and releases its handle. When the helper is
+			// not found, Start throws; the click then ends without telling the host.
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\Restore.exe";
-			p.Start();
+			try { p.Start(); } catch (Win32Exception) { return; } finally { p.Dispose(); }
 			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
@@ -692,7 +692,7 @@ namespace ePresentation
 
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\XGA.exe";
-			p.Start();
+			try { p.Start(); } catch (Win32Exception) { return; } finally { p.Dispose(); }
 			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
@@ -704,7 +704,7 @@ namespace ePresentation
 
 			Process p = new Process();
 			p.StartInfo.FileName = BaseFolder + @"\ePresentation\SVGA.exe";
-			p.Start();
+			try { p.Start(); } catch (Win32Exception) { return; } finally { p.Dispose(); }
 			if(modeChangeUpdate != null) modeChangeUpdate(this, EventArgs.Empty);
 		}
 
@@ -733,8 +733,10 @@ namespace ePresentation
 			// "".
 			try
 			{
-				Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(KeyName, false);
-				ItemValue = (string) sk.GetValue(ItemName, "");
+				using (Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(KeyName, false))
+				{
+					ItemValue = (string) sk.GetValue(ItemName, "");
+				}
 			}
 			catch
 			{
