@@ -82,22 +82,19 @@ namespace GarlaVik
         int GetDisplayMode()
         {
             int i;
-            VGA* v;
-
-            v = (VGA*)Gfx;
 
             // NVIDIA is checked first, so if both vendor flags are set, the NVIDIA path wins.
-            if (v->m_bNVIDIA)
+            if (Gfx->m_bNVIDIA)
             {
-                i = v->nv_GetMode();
+                i = Gfx->nv_GetMode();
             }
-            else if (v->m_bATiRadeon)
+            else if (Gfx->m_bATiRadeon)
             {
-                i = v->radeon_GetMode();
+                i = Gfx->radeon_GetMode();
             }
             else
             {
-                i = v->nv_GetMode();
+                i = Gfx->nv_GetMode();
                 System.Diagnostics.Debug.WriteLine("GetDisplayMode: Vendor can't be identified, assuming NVidia.");
             }
 
