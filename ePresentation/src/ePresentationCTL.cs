@@ -101,7 +101,6 @@ namespace ePresentation
 				lock (this)
 				{
 					modeChangeUpdate += value;
-					return;
 				}
 			}
 			remove
